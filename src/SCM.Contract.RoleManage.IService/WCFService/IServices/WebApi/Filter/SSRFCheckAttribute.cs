@@ -1,0 +1,12 @@
+using Microsoft.AspNetCore.Mvc;
+using System;
+
+namespace SCM.Contract.RoleManage.IService.Filter
+{
+    public enum SSRFCheckArgumentType
+    {
+        URL,
+        Object,
+        String
+    }
+}

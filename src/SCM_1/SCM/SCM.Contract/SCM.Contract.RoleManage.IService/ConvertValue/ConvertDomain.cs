@@ -1,0 +1,21 @@
+using Quantum.FrameWorkCore.UserSession;
+using Quantum.FrameWorkCore.WebUI.AttributeTool;
+using SCM.Contract.ConvertValue.RoleManage;
+using System.Linq;
+using System.Collections.Generic;
+
+namespace SCM.Contract.RoleManage.IService.ConvertValue
+{
+    public class ConvertDomain : IConvertDomain
+    {
+        public Dictionary<string, string> GetConvertDictionary(string param)
+        {
+            if (UserContext.IsLogin())
+            {
+                return UserContext.GetLoginUser().AllDomain.ToDictionary(s => s, s => s);
+            }
+
+            return new Dictionary<string, string>();
+        }
+    }
+}

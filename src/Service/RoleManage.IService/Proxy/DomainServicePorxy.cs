@@ -1,0 +1,13 @@
+using Quantum.FrameWorkCore.WCFEx.ToApi;
+using SCM.RoleManage.Service.IService;
+
+namespace SCM.Contract.RoleManage.IService.Proxy
+{
+    public class DomainServicePorxy
+    {
+        public static IDomainService GetInstance()
+        {
+            return Client.RemoteProxy.GetInstance<IDomainService>();
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Quantum.FrameWorkCore.UserSession;
+using SCM.Contract.RoleManage.IService.Proxy;
+using SCM.RoleManage.DTO;
+using Quantum.FrameWorkCore.EFEx.DynamicSearch;
+using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
+using Quantum.FrameWorkCore.Cache;
+
+namespace SCM.Contract.RoleManage.IService.ConvertValue
+{
+    public class ConvertWhConfig : SCM.Contract.ConvertValue.RoleManage.IConvertWhConfig
+    {
+        public System.Collections.Generic.Dictionary<string, string> GetConvertDictionary(string param)
+        {
+            var whconfigList = GetWhconfigsByCache();
+            if (whconfigList == null)
+            {
+                SearchParameters whSearch = new SearchParameters();
+                whSearch.PageInfo.PageSize = 9999;
+                whSearch.PageInfo.SortField = "WH_GID";
+                whSearch.QueryModel.Items.Add(new ConditionItem()
+                {
+                    Field = "IS_ACTIVE",
+                    Method = QueryMethod.Equal,
+                    Value = "Y"
+                });
+                whSearch.QueryModel.Items.Add(new ConditionItem()
+                {
+                    Field = "TTID",
+                    Method = QueryMethod.Equal,
+                    Value = UserContext.GetLoginUser().TTID
+                });
+                whconfigList = UserInfoServiceProxy.GetInstance().GetWHConfigData(whSearch);
+                SetWhconfigsCache(whconfigList);
+                whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
+            }
+
+            if (whconfigList == null)
+            {
+                return new System.Collections.Generic.Dictionary<string, string>();
+            }
+
+            return whconfigList.ToDictionary(n => n.WH_GID, n => n.WH_NAME);
+        }
+
+        #region 将本类中使用的缓存专门设置为某一缓存空间，防止二次加载覆盖
+
+        private string GetWhconfigsCacheKey()
+        {
+            var userInfo = UserContext.GetLoginUser();
+            return userInfo.TTID + "_WHConfigQueryDTOList";
+        }
+
+        private List<WHConfigQueryDTO> GetWhconfigsByCache()
+        {
+            return CacheManager.GetCache().Get<List<WHConfigQueryDTO>>(GetWhconfigsCacheKey(), true);
+        }
+
+        private void SetWhconfigsCache(List<WHConfigQueryDTO> list)
+        {
+            CacheManager.GetCache().Set(GetWhconfigsCacheKey(), list, DateTime.Now.AddDays(1));
+        }
+        #endregion
+    }
+}
