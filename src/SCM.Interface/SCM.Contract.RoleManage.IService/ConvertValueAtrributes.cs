@@ -1,6 +1,5 @@
 using Quantum.FrameWorkCore.WCFEx;
 using Quantum.FrameWorkCore.WCFEx.ToApi.Client;
-using Quantum.FrameWorkCore.WCFEx.ToApi.Common;
 using Quantum.FrameWorkCore.WebUI;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.RoleManage.IService.Proxy;

@@ -30,7 +30,7 @@ namespace SCM.Contract.RoleManage.IService.Filter
                     return;
                 }
 
-                var apiWhiteList = GetApiWhiteList();
+                var apiWhiteList = GetApiWhiteList(AppDomain.CurrentDomain.FriendlyName);
                 var argumentList = context.ActionArguments;
 
                 if (attribute.Type == SSRFCheckArgumentType.String)
@@ -96,9 +96,8 @@ namespace SCM.Contract.RoleManage.IService.Filter
             }
         }
 
-        private static List<ApiWhiteListQueryDTO> GetApiWhiteList()
+        internal static List<ApiWhiteListQueryDTO> GetApiWhiteList(string appName)
         {
-            var appName = AppDomain.CurrentDomain.FriendlyName;
             var ttIds = new List<string>() { "PUBLIC" };
             var parameters = new SearchParameters();
             parameters.PageInfo.PageSize = 9999;

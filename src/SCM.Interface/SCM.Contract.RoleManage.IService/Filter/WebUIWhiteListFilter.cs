@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Mvc.Filters;
 using Quantum.FrameWorkCore;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
-using Quantum.FrameWorkCore.HttpEx.Response;
 using Quantum.FrameWorkCore.Log;
 using SCM.Contract.RoleManage.IService.Proxy;
 using SCM.RoleManage.DTO.Query;

@@ -233,11 +233,11 @@ namespace SCM.RoleManage.Service.IService
 		/// 获取用户配置信息
 		/// </summary>
 		/// <param name="ttId">租户Id</param>
-		/// <param name="isCommit">是否提交</param>
+		/// <param name="needAdd">是否提交</param>
 		/// <returns>用户配置</returns>
 		[OperationContractAttribute]
 		[WcfApiLocalCache(Policy = WcfApiLocalCachePolicy.GobalSetting, TimeOut = 900)]
-		DTOUserSetting GetUserSetting(string ttId, bool isCommit = true);
+		DTOUserSetting GetUserSetting(string ttId, bool needAdd = true);
 
 		/// <summary>
 		/// 获取用户rf升级配置

@@ -1,4 +1,4 @@
-using Quantum.FrameWorkCore.WCFEx.ToApi;
+using Client = Quantum.FrameWorkCore.WCFEx.ToApi.Client;
 using SCM.RoleManage.Service.IService;
 
 namespace SCM.Contract.RoleManage.IService.Proxy

@@ -9,7 +9,8 @@ namespace SCM.Contract.RoleManage.IService
         ApiKey = 2,
         TTID = 4,
         Password = 8,
-        None = 16
+        None = 16,
+        String = 32
     }
     public enum WebApiAuthType
     {

@@ -5,7 +5,6 @@ using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.ConvertValue.RoleManage;
 using SCM.Contract.RoleManage.IService.Proxy;
-using SCM.Contract.RoleManage.IService.UserInfoSrv;
 using SCM.RoleManage.DTO;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
 using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
-using SCM.Contract.RoleManage.Enums;
 using SCM.Contract.RoleManage.IService.Proxy;
 using SCM.RoleManage.DTO;
 

@@ -1,5 +1,6 @@
 using Quantum.Framework.Core.StandardLib.WCFEx.ToApi.Client.Attributes;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
+using SCM.RoleManage.DTO;
 using System.Collections.Generic;
 using System.ServiceModel;
 

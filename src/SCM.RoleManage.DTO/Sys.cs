@@ -1,0 +1,7 @@
+// RoleManage system settings that the contracts name.
+namespace SCM.RoleManage.DTO.Sys
+{
+    public class SysSettingPrintQueryDTO
+    {
+    }
+}
