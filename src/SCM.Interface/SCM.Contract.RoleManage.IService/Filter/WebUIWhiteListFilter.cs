@@ -50,9 +50,9 @@ namespace SCM.Contract.RoleManage.IService.Filter
                 {
 
                     LogEx.LogError($"接口白名单过滤=>APP_NAME:[{appName}]=>URL:[{urlPath}]");
+                    context.HttpContext.Response.Headers["Set-Cookie"] = "";
                     context.HttpContext.Response.Cookies.Delete("SSID");
                     context.HttpContext.Response.Cookies.Delete("NET_SessionId");
-                    context.HttpContext.Response.Headers["Set-Cookie"] = "";
                     context.Result= new ContentResult()
                     {
                         StatusCode = 404
