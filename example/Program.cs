@@ -60,7 +60,7 @@ namespace Example
 
         public bool Valid(string token)
         {
-            return (configuration["StrictApiTokens"] ?? "").Split(',').Contains(token);
+            return (configuration["StrictApiTokens"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Contains(token);
         }
     }
 }

@@ -10,6 +10,7 @@ using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Quantum.FrameWorkCore.ExceptionEx;
 using SCM.Contract.RoleManage.IService.Filter;
 using SCM.RoleManage.DTO.Query;
 using SCM.RoleManage.Stub;
@@ -155,21 +156,23 @@ namespace SCM.Contract.RoleManage.IService.Tests
 
             StartWithWhiteList(new Dictionary<string, string> { ["StrictApiLogin"] = "N" });
             Assert.Null(Authorize(filter, Action("Fetch")));
+
+            Assert.False(new Example.StrictApiTokenValidator(new ConfigurationBuilder().Build()).Valid(""));
         }
 
         [Fact]
-        public void SSRFCheckFilterLogsUrlsOutsideTheWhiteList()
+        public void SSRFCheckFilterRejectsUrlsOutsideTheWhiteList()
         {
             StartWithWhiteList();
 
             Assert.Equal("", Check(Action("Fetch"), new Dictionary<string, object> { ["url"] = "HTTPS://WWW.EXAMPLE.COM/" }));
-            Assert.Contains("SSRFCheckFilter=>Invalid URL Parameter:http://internal.example/admin",
-                Check(Action("Fetch"), new Dictionary<string, object> { ["url"] = "https://www.example.com/", ["back"] = "http://internal.example/admin" }));
+            Assert.Equal("Invalid URL Parameter:http://internal.example/admin", Assert.Throws<BusinessException>(() =>
+                Check(Action("Fetch"), new Dictionary<string, object> { ["url"] = "https://www.example.com/", ["back"] = "http://internal.example/admin" })).Message);
 
             var request = new UrlRequest { Url = "https://www.example.com/", Callback = "https://www.example.com/" };
             Assert.Equal("", Check(Action("Post"), new Dictionary<string, object> { ["request"] = request }));
             request.Callback = "file:///etc/passwd";
-            Assert.Contains("SSRFCheckFilter=>Invalid URL Parameter:file:///etc/passwd", Check(Action("Post"), new Dictionary<string, object> { ["request"] = request }));
+            Assert.Equal("Invalid URL Parameter:file:///etc/passwd", Assert.Throws<BusinessException>(() => Check(Action("Post"), new Dictionary<string, object> { ["request"] = request })).Message);
         }
     }
 }

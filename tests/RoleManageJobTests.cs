@@ -128,14 +128,16 @@ namespace SCM.Contract.RoleManage.IService.Tests
         }
 
         [Fact]
-        public void WarehouseDropDownsShareOneCachePerTenantAndFilterOnlyWhenTheyLoad()
+        public void WarehouseDropDownsShareOneCachePerTenantAndLeaveOutThirdPartiesOnCacheHits()
         {
             var tables = Start(Tables("T-WH-CACHE"), "root");
             Assert.Equal(new[] { "G1", "G4" }, Keys(new ConvertWhConfig().GetConvertDictionary(null)));
 
             tables.Warehouses.Add(Warehouse("T-WH-CACHE", "G6", "New", "N", "Y", 6));
             Assert.Equal(new[] { "G1", "G2", "G4" }, Keys(new ConvertRoleManageWhConfig().GetConvertDictionary(null)));
-            Assert.Equal(new[] { "G2", "G4" }, Keys(new ConvertWHinfo().GetConvertDictionary("GID")));
+            Assert.Equal(new[] { "G1", "G4" }, Keys(new ConvertWhConfig().GetConvertDictionary(null)));
+            Assert.Equal(new[] { "G4" }, Keys(new ConvertWHinfo().GetConvertDictionary("GID")));
+            Assert.Equal(new[] { "WH4" }, Keys(new ConvertWHinfoAll().GetConvertDictionary(null)));
         }
 
         [Fact]

@@ -93,6 +93,10 @@ namespace SCM.Contract.RoleManage.IService.Filter
             {
                 LogEx.LogInfo("SSRFCheckFilter=>" + ex.Message);
                 LogEx.LogError(ex);
+                if (ex is BusinessException)
+                {
+                    throw;
+                }
             }
         }
 

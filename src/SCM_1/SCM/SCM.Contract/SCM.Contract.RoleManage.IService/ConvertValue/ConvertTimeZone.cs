@@ -57,7 +57,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
     public static class IanaTimeZoneHelper
     {
         private static readonly Lazy<ConcurrentDictionary<string, List<string>>> _ianaPrimaryEquivalentDict
-            = new Lazy<ConcurrentDictionary<string, List<string>>>(GetIanaPrimaryEquivalentDict());
+            = new Lazy<ConcurrentDictionary<string, List<string>>>(GetIanaPrimaryEquivalentDict);
         private static ConcurrentDictionary<string, List<string>> GetIanaPrimaryEquivalentDict()
         {
             var dict = new ConcurrentDictionary<string, List<string>>();

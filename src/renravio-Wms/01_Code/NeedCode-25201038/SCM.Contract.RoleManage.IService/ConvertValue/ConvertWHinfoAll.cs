@@ -36,12 +36,12 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
                 });
                 whconfigList = UserInfoServiceProxy.GetInstance().GetWHConfigData(whSearch);
                 SetWhconfigsCache(whconfigList);
-                whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
             }
             if (whconfigList == null)
             {
                 return new System.Collections.Generic.Dictionary<string, string>();
             }
+            whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
 
             var whgconfig = CommonHelper.GetWHConfigQueryDTO();
             if (whgconfig != null)

@@ -34,13 +34,13 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
                 });
                 whconfigList = UserInfoServiceProxy.GetInstance().GetWHConfigData(whSearch);
                 SetWhconfigsCache(whconfigList);
-                whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
             }
 
             if (whconfigList == null)
             {
                 return new System.Collections.Generic.Dictionary<string, string>();
             }
+            whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
 
             return whconfigList.ToDictionary(n => n.WH_GID, n => n.WH_NAME);
         }
