@@ -15,23 +15,23 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
     {
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            var objs = GetWhconfigsByCache();
-            if (objs == null)
+            var whconfigList = GetWhconfigsByCache();
+            if (whconfigList == null)
             {
-                var searchParamterList = new SearchParameters();
-                searchParamterList.PageInfo.PageSize = 9999;
-                searchParamterList.PageInfo.SortField = "WH_GID";
-                searchParamterList.QueryModel.Items.Add(new ConditionItem { Field = "IS_ACTIVE", Method = QueryMethod.EqualTo, Value = "Y" });
-                searchParamterList.QueryModel.Items.Add(new ConditionItem { Field = "TTID", Method = QueryMethod.EqualTo, Value = UserContext.GetLoginUser().TTID });
+                var whSearch = new SearchParameters();
+                whSearch.PageInfo.PageSize = 9999;
+                whSearch.PageInfo.SortField = "WH_GID";
+                whSearch.QueryModel.Items.Add(new ConditionItem { Field = "IS_ACTIVE", Method = QueryMethod.EqualTo, Value = "Y" });
+                whSearch.QueryModel.Items.Add(new ConditionItem { Field = "TTID", Method = QueryMethod.EqualTo, Value = UserContext.GetLoginUser().TTID });
 
-                objs = UserInfoServiceProxy.GetInstance().GetWHConfigData(searchParamterList);
-                SetWhconfigsCache(objs);
+                whconfigList = UserInfoServiceProxy.GetInstance().GetWHConfigData(whSearch);
+                SetWhconfigsCache(whconfigList);
             }
-            if (objs == null)
+            if (whconfigList == null)
             {
                 return new Dictionary<string, string>();
             }
-            return objs.ToDictionary(n => n.WH_GID, n => n.WH_NAME);
+            return whconfigList.ToDictionary(n => n.WH_GID, n => n.WH_NAME);
         }
 
         private string GetWhconfigsCacheKey()

@@ -17,7 +17,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
             //获取仓库配置
-            Dictionary<string, string> dicItemStatusEnum = new Dictionary<string, string>();
+            Dictionary<string, string> dicLogicCode = new Dictionary<string, string>();
             var whSearch = new SearchParameters();
             whSearch.PageInfo.PageSize = 9999;
             whSearch.PageInfo.SortField = "WH_GID";
@@ -53,15 +53,15 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
                     {
                         item.WhConfigList.ForEach(d =>
                         {
-                            if (!dicItemStatusEnum.ContainsKey(d.LOGIC_CODE))
+                            if (!dicLogicCode.ContainsKey(d.LOGIC_CODE))
                             {
-                                dicItemStatusEnum.Add(d.LOGIC_CODE, d.LOGIC_CODE);
+                                dicLogicCode.Add(d.LOGIC_CODE, d.LOGIC_CODE);
                             }
                         });
                     }
                 }
             }
-            return dicItemStatusEnum;
+            return dicLogicCode;
         }
     }
 }
