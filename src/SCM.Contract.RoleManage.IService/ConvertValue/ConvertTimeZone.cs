@@ -16,7 +16,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
         {
             string userLang = UserContext.GetUserLanguages();
 
-            var dict = IanaTimeZoneHelper.IanaPrimaryEquivalentDict.Keys.Select(id =>
+            return IanaTimeZoneHelper.IanaPrimaryEquivalentDict.Keys.Select(id =>
             {
                 try
                 {
@@ -35,8 +35,6 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
                 }
             }).Where(a => a != null).OrderBy(a => a.BaseUtcOffset)
               .ToDictionary(k => k.Id, v => v.DisplayName);
-
-            return dict;
         }
 
         [Obsolete("此方法已废弃，请勿使用")]

@@ -13,7 +13,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
 {
     public class ConvertWHinfo : SCM.Contract.ConvertValue.RoleManage.IConvertWHinfo
     {
-        public System.Collections.Generic.Dictionary<string, string> GetConvertDictionary(string param)
+        public Dictionary<string, string> GetConvertDictionary(string param)
         {
             var loginUser = UserContext.GetLoginUser();
             var whconfigList = GetWhconfigsByCache();
@@ -40,7 +40,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
 
             if (whconfigList == null)
             {
-                return new System.Collections.Generic.Dictionary<string, string>();
+                return new Dictionary<string, string>();
             }
             whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
 

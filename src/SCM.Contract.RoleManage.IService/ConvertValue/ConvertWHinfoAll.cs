@@ -13,9 +13,9 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
 {
     public class ConvertWHinfoAll : SCM.Contract.ConvertValue.RoleManage.IConvertWHinfoAll
     {
-        public System.Collections.Generic.Dictionary<string, string> GetConvertDictionary(string param)
+        public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            var loginUser = Quantum.FrameWorkCore.UserSession.UserContext.GetLoginUser();
+            var loginUser = UserContext.GetLoginUser();
             var whconfigList = GetWhconfigsByCache();
             if (whconfigList == null)
             {
@@ -39,7 +39,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
             }
             if (whconfigList == null)
             {
-                return new System.Collections.Generic.Dictionary<string, string>();
+                return new Dictionary<string, string>();
             }
             whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
 

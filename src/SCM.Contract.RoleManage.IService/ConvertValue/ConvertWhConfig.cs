@@ -12,7 +12,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
 {
     public class ConvertWhConfig : SCM.Contract.ConvertValue.RoleManage.IConvertWhConfig
     {
-        public System.Collections.Generic.Dictionary<string, string> GetConvertDictionary(string param)
+        public Dictionary<string, string> GetConvertDictionary(string param)
         {
             var whconfigList = GetWhconfigsByCache();
             if (whconfigList == null)
@@ -38,7 +38,7 @@ namespace SCM.Contract.RoleManage.IService.ConvertValue
 
             if (whconfigList == null)
             {
-                return new System.Collections.Generic.Dictionary<string, string>();
+                return new Dictionary<string, string>();
             }
             whconfigList = whconfigList.Where(n => n.IS_THRIDPARTY == "N").ToList();
 

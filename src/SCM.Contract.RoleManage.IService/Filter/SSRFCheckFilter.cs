@@ -117,8 +117,7 @@ namespace SCM.Contract.RoleManage.IService.Filter
                 Method = QueryMethod.In,
                 Value = ttIds.ToArray()
             });
-            var apiWhiteList = UserInfoServiceProxy.GetInstance().GetApiWhiteList(parameters);
-            return apiWhiteList;
+            return UserInfoServiceProxy.GetInstance().GetApiWhiteList(parameters);
         }
 
         public void OnActionExecuted(ActionExecutedContext context)
