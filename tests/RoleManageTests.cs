@@ -6,7 +6,7 @@ using static SCM.Contract.RoleManage.IService.Tests.RoleManageTestHost;
 
 namespace SCM.Contract.RoleManage.IService.Tests
 {
-    public class RoleManageJobTests
+    public class RoleManageTests
     {
         private static List<string> Keys(Dictionary<string, string> dictionary)
         {
